@@ -1,0 +1,50 @@
+using System;
+using System.IO;
+
+namespace Belrorex
+{
+    /// <summary>
+    /// 日志文件操作
+    /// </summary>
+    public static class LogOperation
+    {
+        /// <summary>
+        /// 写日志文件
+        /// </summary>
+        /// <param name="thisAppPath">文件路劲，该文件存储时间和内容</param>
+        /// <param name="Title">需要写入的内容标题</param>
+        /// <param name="contents">需要写入的内容</param>
+        public static void WarningLog_Add(string thisAppPath, string Title, string contents)
+        {
+            try
+            {
+                string filePath = thisAppPath;
+                string Databufe = DateTime.Now + "             " + Title + "                 " + contents + "\r\n";
+                if (File.Exists(filePath))
+                {
+                    string DataText = File.ReadAllText(filePath);
+                    if (Convert.ToDateTime(DataText.Substring(0, DataText.IndexOf(" "))).Date == DateTime.Now.Date)
+                    {
+
+                        File.AppendAllText(filePath, Databufe);
+                    }
+                    else
+                    {
+                        File.WriteAllText(filePath, "");
+                        File.AppendAllText(filePath, Databufe);
+                    }
+                }
+                else
+                {
+                    FileStream fs1 = File.Create(filePath);
+                    fs1.Close();
+                    File.AppendAllText(filePath, Databufe);
+                }
+            }
+            catch
+            {
+            }
+        }
+
+    }
+}
