@@ -1,3 +1,4 @@
+using System;
 using System.Net;
 using System.Net.Mail;
 using System.Text;
@@ -28,7 +29,7 @@ namespace Belrorex
                 Gamield.IsBodyHtml = HtmlType;
                 Gamield.Priority = MailPriority.High;
                 SmtpClient client = new SmtpClient();
-                client.Credentials =new NetworkCredential("system@mail.example", "YOUR_SMTP_PASSWORD");
+                client.Credentials =new NetworkCredential("system@mail.example", Environment.GetEnvironmentVariable("BELROREX_SMTP_PASSWORD"));//密码取自环境变量
                 client.Port = 25;
                 client.Host = "smtp.163.com";
                 client.EnableSsl = true;

@@ -14,7 +14,7 @@ namespace Belrorex
             if (strEmail != "")
             {
 
-                if (strEmail.Length >= 12 && strEmail.IndexOf("@") > 0 && strEmail.IndexOf(".") > strEmail.IndexOf("@"))
+                if (strEmail.Length >= 6 && strEmail.IndexOf("@") > 0 && strEmail.LastIndexOf(".") > strEmail.IndexOf("@"))
                 {
                     return true;
                 }

@@ -21,7 +21,14 @@ namespace Belrorex
             Process[] processes2 = Process.GetProcessesByName(Name);
             foreach (Process p2 in processes2) //遍历列表元素
             {
-                p2.Kill(); //结束进程
+                try
+                {
+                    p2.Kill(); //结束进程
+                }
+                catch
+                {
+                    //已退出或无权结束的进程跳过，继续结束其余进程
+                }
             }
         }
     }

@@ -5,11 +5,13 @@ namespace Belrorex.Tests
     public class TestingTests
     {
         [Fact]
-        public void IcEmailNeedsTwelveCharactersAndADotAfterTheAt()
+        public void IcEmailNeedsADotAfterTheAt()
         {
             Assert.True(Testing.IcEmail("user@mail.example"));
+            Assert.True(Testing.IcEmail("abc@163.com"));
+            Assert.True(Testing.IcEmail("first.last@mail.example"));
             Assert.False(Testing.IcEmail(""));
-            Assert.False(Testing.IcEmail("u@m.example"));
+            Assert.False(Testing.IcEmail("a@b.c"));
             Assert.False(Testing.IcEmail("user.mail@example"));
         }
 
