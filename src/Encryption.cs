@@ -17,9 +17,9 @@ namespace Belrorex
         /// <returns>加密字符串</returns>
         public static string MD5Encrypt(string str)
         {
-            MD5CryptoServiceProvider sha256 = new MD5CryptoServiceProvider();
-            byte[] hashByte256 = System.Text.Encoding.Default.GetBytes(str);
-            byte[] result = sha256.ComputeHash(hashByte256);
+            MD5CryptoServiceProvider md5 = new MD5CryptoServiceProvider();
+            byte[] inputBytes = Encoding.Default.GetBytes(str);
+            byte[] result = md5.ComputeHash(inputBytes);
             string MD5Str = "";
             for (int i = 0; i < result.Length; i++)
                 MD5Str += result[i].ToString("x").PadLeft(2, '0');
