@@ -76,8 +76,7 @@ namespace Belrorex
         {
             get
             {
-                string hostname = Dns.GetHostName();                    //获取本机名 
-                return hostname;
+                return Dns.GetHostName();                    //获取本机名 
             }
         }
 
@@ -120,19 +119,19 @@ namespace Belrorex
         {
             get
             {
-                string cntt = "";
+                string fingerprint = "";
                 try
                 {
-                    string harddsk = GetHaidDisk;
-                    cntt += GetCpuID.Substring(0, 6);
-                    cntt += GetHostName.Substring(0, 3);
-                    cntt += GetHaidDisk.Substring(harddsk.Length - 5, 5);
-                    cntt += GetMac.Substring(10, GetMac.Length - 10);
-                    return Encryption.MD5Encrypt(cntt);
+                    string hardDisk = GetHaidDisk;
+                    fingerprint += GetCpuID.Substring(0, 6);
+                    fingerprint += GetHostName.Substring(0, 3);
+                    fingerprint += hardDisk.Substring(hardDisk.Length - 5, 5);
+                    fingerprint += GetMac.Substring(10, GetMac.Length - 10);
+                    return Encryption.MD5Encrypt(fingerprint);
                 }
                 catch
                 {
-                    return Encryption.MD5Encrypt(cntt);
+                    return Encryption.MD5Encrypt(fingerprint);
                 }
             }
         }
