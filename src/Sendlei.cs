@@ -14,27 +14,26 @@ namespace Belrorex
         {
             try
             {
-                string[] maileadd = { "recipient1@mail.example","recipient2@mail.example" };
-                MailMessage Gamield = new MailMessage();
-                for (int vu = 0; vu < maileadd.Length; vu++)
+                string[] recipients = { "recipient1@mail.example","recipient2@mail.example" };
+                MailMessage mail = new MailMessage();
+                for (int i = 0; i < recipients.Length; i++)
                 {
-                    Gamield.To.Add(maileadd[vu]);
+                    mail.To.Add(recipients[i]);
                 }
-                Gamield.From = new MailAddress("system@mail.example", names,
+                mail.From = new MailAddress("system@mail.example", names,
                 Encoding.UTF8);
-                Gamield.Subject = title;
-                Gamield.SubjectEncoding = Encoding.UTF8;
-                Gamield.Body = conter;
-                Gamield.BodyEncoding = Encoding.UTF8;
-                Gamield.IsBodyHtml = HtmlType;
-                Gamield.Priority = MailPriority.High;
+                mail.Subject = title;
+                mail.SubjectEncoding = Encoding.UTF8;
+                mail.Body = conter;
+                mail.BodyEncoding = Encoding.UTF8;
+                mail.IsBodyHtml = HtmlType;
+                mail.Priority = MailPriority.High;
                 SmtpClient client = new SmtpClient();
                 client.Credentials =new NetworkCredential("system@mail.example", Environment.GetEnvironmentVariable("BELROREX_SMTP_PASSWORD"));//密码取自环境变量
                 client.Port = 25;
                 client.Host = "smtp.163.com";
                 client.EnableSsl = true;
-                object userState = Gamield;
-                client.SendAsync(Gamield, userState);
+                client.SendAsync(mail, mail);
                 return true;
             }
             catch
