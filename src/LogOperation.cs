@@ -19,26 +19,25 @@ namespace Belrorex
             try
             {
                 string filePath = thisAppPath;
-                string Databufe = DateTime.Now + "             " + Title + "                 " + contents + "\r\n";
+                string logLine = DateTime.Now + "             " + Title + "                 " + contents + "\r\n";
                 if (File.Exists(filePath))
                 {
-                    string DataText = File.ReadAllText(filePath);
-                    if (Convert.ToDateTime(DataText.Substring(0, DataText.IndexOf(" "))).Date == DateTime.Now.Date)
+                    string logText = File.ReadAllText(filePath);
+                    if (Convert.ToDateTime(logText.Substring(0, logText.IndexOf(" "))).Date == DateTime.Now.Date)
                     {
 
-                        File.AppendAllText(filePath, Databufe);
+                        File.AppendAllText(filePath, logLine);
                     }
                     else
                     {
                         File.WriteAllText(filePath, "");
-                        File.AppendAllText(filePath, Databufe);
+                        File.AppendAllText(filePath, logLine);
                     }
                 }
                 else
                 {
-                    FileStream fs1 = File.Create(filePath);
-                    fs1.Close();
-                    File.AppendAllText(filePath, Databufe);
+                    File.Create(filePath).Close();
+                    File.AppendAllText(filePath, logLine);
                 }
             }
             catch
