@@ -12,18 +12,15 @@ namespace Belrorex
         {
             try
             {
-                int newNumber;
                 if (Number >= setNumber)
                 {
                     if (Number % setNumber == 0)
                     {
-                        newNumber = Number / setNumber;
-                        return newNumber;
+                        return Number / setNumber;
                     }
                     else
                     {
-                        newNumber = Number / setNumber;
-                        return newNumber + 1;
+                        return Number / setNumber + 1;
                     }
                 }
                 return 1;
