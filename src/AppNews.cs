@@ -93,7 +93,7 @@ namespace Belrorex
             }
             catch (System.Exception e)
             {
-                return e.Message.ToString();//读取失败返回
+                return e.Message;//读取失败返回
             }
         }
     }
