@@ -1,5 +1,4 @@
 using System;
-using System.Management;
 namespace Belrorex
 {
     public static class Testing
