@@ -123,10 +123,11 @@ namespace Belrorex
                 try
                 {
                     string hardDisk = GetHaidDisk;
+                    string mac = GetMac;
                     fingerprint += GetCpuID.Substring(0, 6);
                     fingerprint += GetHostName.Substring(0, 3);
                     fingerprint += hardDisk.Substring(hardDisk.Length - 5, 5);
-                    fingerprint += GetMac.Substring(10, GetMac.Length - 10);
+                    fingerprint += mac.Substring(10, mac.Length - 10);
                     return Encryption.MD5Encrypt(fingerprint);
                 }
                 catch
